@@ -7,11 +7,11 @@ using System.Reflection;
 using UnityEngine;
 
 namespace SonicBoombox {
-    [BepInPlugin("Idiot", "SonicBoombox", "1.1.3")]
+    [BepInPlugin(modGUID, modName, modVersion)]
     [BepInProcess("Lethal Company.exe")]
     [BepInDependency("ImoutoSama.PersonalBoombox", "1.1.0")]
     public class SonicBoomboxPlugin : BaseUnityPlugin {
-        private readonly Harmony harmony = new Harmony("Idiot");
+        private readonly Harmony harmony = new Harmony(modGUID);
         private const string modGUID = "Idiot";
         private const string modName = "SonicBoombox";
         private const string modVersion = "1.1.3";
