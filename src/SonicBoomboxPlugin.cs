@@ -22,7 +22,7 @@ namespace SonicBoombox {
             logger = BepInEx.Logging.Logger.CreateLogSource(modGUID);
             logger.LogInfo("Plugin SonicBoombox has been added!");
             // The price value below applies only when this is true.
-            overridePriceFlagConfig = base.Config.Bind(
+            overridePriceFlagConfig = Config.Bind(
                 "General",
                 "Override Price Flag",
                 false,
@@ -44,7 +44,7 @@ namespace SonicBoombox {
             data.overridePriceValue = overridePriceValueConfig.Value;
         }
         public ConfigEntry<int> ConfigBindClamp(string section, string key, int defaultValue, string description, int min, int max) {
-            ConfigEntry<int> configEntry = base.Config.Bind(section, key, defaultValue, description);
+            ConfigEntry<int> configEntry = Config.Bind(section, key, defaultValue, description);
             // Values edited out of range in the config file are pulled back into min..max, e.g.
             // 1500 becomes 1000 and -5 becomes 0, and the clamped value is written back to the
             // entry.
