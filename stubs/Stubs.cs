@@ -25,10 +25,11 @@ namespace BepInEx.Configuration {
         public T Value;
     }
     public class ConfigFile(string path) {
+        string[] lines = File.Exists(path) ? File.ReadAllLines(path) : [];
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, string description) {
             ConfigEntry<T> entry = new() { Value = defaultValue };
             string current = null;
-            foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : []) {
+            foreach (string line in lines) {
                 string[] parts = line.Split('=', 2);
                 if (line.StartsWith("[")) {
                     current = line.Trim('[', ']');
